@@ -41,6 +41,6 @@ public class csInventoryButtonItem : MonoBehaviour {
 	
 	public void ItemIsSelected(bool _isSelected)
 	{
-		
+		mBackgroundCover.SetActive(_isSelected);
 	}
 }
