@@ -16,6 +16,8 @@ public class csExampleScene
     public Dictionary<string, csEventPassTile> mTiles = new Dictionary<string, csEventPassTile>();
     public List<GameObject> mTileObjects = new List<GameObject>();
     public List<Animator> mAnimators = new List<Animator>();
+    public csAnimationEventAction mAnimationEvent;
+    public csAnimationSound mAnimationSound;
 
     public csExampleScene()
     {
@@ -71,6 +73,13 @@ public class csExampleScene
         Tile<csTileEvent_1_1_Wardrobe>("Wardrobe").mHideObj = TileObject("WardrobeVines", true);
         Tile<csTileEvent_1_1_Water>("Water");
         Tile<csTileEvent_1_10_Frame>("Frame");
+
+        GameObject tAnimated = new GameObject("Animated");
+        mAnimators.Add(tAnimated.AddComponent<Animator>());
+        mAnimationEvent = tAnimated.AddComponent<csAnimationEventAction>();
+        mAnimationEvent.mNotifyObject = tPlants;
+        mAnimationSound = tAnimated.AddComponent<csAnimationSound>();
+        mAnimationSound.mSoundName = "sound_1_10_monster";
     }
 
     T Add<T>(string _name, bool _active) where T : Component, new()
@@ -122,6 +131,12 @@ public class csExampleScene
                 return "no tile " + tArg + "; the tiles: " + string.Join(" ", mTiles.Keys);
             mCharController.MoveTile(mTiles[tArg]);
         }
+        else if (tVerb == "anim")
+        {
+            // The animation's events, in the order the Animator fires them.
+            mAnimationSound.SoundPlay();
+            mAnimationEvent.AnimationEventAction();
+        }
         else if (tVerb == "tap")
             mPlayController.MessageButtonAction();
         else if (tVerb == "choose" && tArg != null)
@@ -137,7 +152,7 @@ public class csExampleScene
             mPlayController.mInventoryButtons[tIndex].ButtonAction();
         }
         else
-            return "unknown command: " + _line + " (set KEY VALUE, give ITEM, move TILE, tap, choose N, item N)";
+            return "unknown command: " + _line + " (set KEY VALUE, give ITEM, move TILE, tap, choose N, item N, anim)";
         Frames();
         return null;
     }

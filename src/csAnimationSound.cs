@@ -16,10 +16,11 @@ public class csAnimationSound : MonoBehaviour {
 	
 	public void SoundPlay()
 	{
-		// Only returns early on a null name; nothing is played in either case.
+		// Plays nothing for a null name.
 		if(mSoundName == null)
 		{
 			return;	
 		}
+		csBGMManager.PlayEffect(mSoundName);
 	}
 }

@@ -22,6 +22,7 @@ public class csEventPassTile : csEventReceiver
 	{	
 		if (mTileController != null)
 		{
+			mTileController.Listener(mTileMessage);
 		}
 	}
 

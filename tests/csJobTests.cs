@@ -228,6 +228,32 @@ public class csJobTests
     }
 
     [Fact]
+    public void AnimationEventsPlayTheSoundAndReachTheReceiver()
+    {
+        csExampleScene tScene = Run();
+        tScene.Frames();
+        Assert.Equal(new[] { "default" }, tScene.mAnimationEvent.GetComponent<Animator>().triggers);
+        csRecorder tRecorder = new GameObject("Recorder").AddComponent<csRecorder>();
+        tScene.mAnimationEvent.mNotifyObject = tRecorder;
+        Play(tScene, "anim");
+        Assert.Equal(new[] { "sound_1_10_monster" }, Sounds(tScene));
+        Assert.Equal(new[] { "DispatchAnimationEvent" }, tRecorder.mTags);
+
+        tScene.mAnimationEvent.mNotifyObject = null;
+        tScene.mAnimationSound.mSoundName = null;
+        Play(tScene, "anim");
+        Assert.Single(Sounds(tScene));
+    }
+
+    [Fact]
+    public void CustomEventHandsTheTileMessageOn()
+    {
+        csExampleScene tScene = Run();
+        tScene.mTiles["Water"].StartCustomEvent();
+        Assert.Equal(LO.String("text_1_1_12"), Message(tScene));
+    }
+
+    [Fact]
     public void StringTableGivesTextsAndMissingKeysBack()
     {
         Assert.Equal("Torch", LO.String("item_1_3_torchlight"));
