@@ -63,7 +63,6 @@ namespace UnityEngine
         {
             T tComponent = new T();
             tComponent.gameObject = this;
-            tComponent.name = name;
             mComponents.Add(tComponent);
             (tComponent as MonoBehaviour)?.Send("Awake");
             return tComponent;
@@ -141,9 +140,7 @@ namespace UnityEngine
                 return new AudioClip { name = _path } as T;
             string tPath = Path.Combine(AppContext.BaseDirectory, "Resources", _path);
             string tFile = Directory.GetFiles(Path.GetDirectoryName(tPath), Path.GetFileName(tPath) + ".*").FirstOrDefault();
-            if (typeof(T) != typeof(TextAsset) || tFile == null)
-                return null;
-            return new TextAsset { name = _path, text = File.ReadAllText(tFile) } as T;
+            return tFile == null ? null : new TextAsset { text = File.ReadAllText(tFile) } as T;
         }
     }
 }
