@@ -52,9 +52,6 @@ public class csUIStringConverter
     
     public static string StringKeyMessage16 = "怠惰の氷の霧が無気力さを浸食する";
     
-    /// <summary>
-    /// The amount 60 sits inside the colour tag, so changing the cost means editing this literal.
-    /// </summary>
     public static string StringKeyMessage17 = "[1DDB16]-保有中[-]";
     
     /// <summary>
@@ -118,6 +115,9 @@ public class csUIStringConverter
     
     public static string StringKeyMessage43 = "秘密の部屋の鍵の設計図([1DDB16]";
     
+    /// <summary>
+    /// The amount 60 sits inside the colour tag, so changing the cost means editing this literal.
+    /// </summary>
     public static string StringKeyMessage44 = "呪術の人形[1DDB16]60[-](個)";
     
     public static string StringKeyMessage45 = "宝箱の鍵の束";
