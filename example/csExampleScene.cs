@@ -42,7 +42,7 @@ public class csExampleScene
         mPlayController.mBlackCover = new GameObject("BlackCover");
         mPlayController.mBlackCover.SetActive(false);
         mPlayController.mActionButtons = new csActionButtonItem[2];
-        for (int i = 0; i < 2; i++)
+        for (int i = 0; i < mPlayController.mActionButtons.Length; i++)
         {
             csActionButtonItem tButton = Add<csActionButtonItem>("ActionButton" + i, false);
             tButton.mEventReceiver = mPlayController;
@@ -50,7 +50,7 @@ public class csExampleScene
             mPlayController.mActionButtons[i] = tButton;
         }
         mPlayController.mInventoryButtons = new csInventoryButtonItem[8];
-        for (int i = 0; i < 8; i++)
+        for (int i = 0; i < mPlayController.mInventoryButtons.Length; i++)
         {
             csInventoryButtonItem tButton = Add<csInventoryButtonItem>("InventoryButton" + i, false);
             tButton.mControllerListener = mPlayController;
