@@ -4,7 +4,7 @@ using UnityEngine;
 using Xunit;
 
 // One class, so that the tests share the engine's frame and clock one at a time.
-public class csJobTests
+public class csGameTests
 {
     class csRecorder : csEventReceiver
     {
